@@ -254,6 +254,7 @@ namespace Polyworks
 			this.button1.Size = new System.Drawing.Size(75, 23);
 			this.button1.TabIndex = 20;
 			this.button1.Text = "OK";
+			this.button1.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.button1.UseVisualStyleBackColor = true;
 			// 
 			// button2
@@ -264,6 +265,7 @@ namespace Polyworks
 			this.button2.Size = new System.Drawing.Size(75, 23);
 			this.button2.TabIndex = 21;
 			this.button2.Text = "Cancel";
+			this.button2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.button2.UseVisualStyleBackColor = true;
 			// 
 			// blueInput
@@ -400,10 +402,16 @@ namespace Polyworks
 		}
 
 		/// <summary>
-		/// This method takes no action; the dialog always starts from Sienna.
+		/// Sets the colour the dialog starts from when it loads.
 		/// </summary>
 		public void SetColour(ref Color clr)
 		{
+			colour = clr;
+		}
+
+		public Color Colour
+		{
+			get { return colour; }
 		}
 
 		private void colourPic_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -646,8 +654,8 @@ namespace Polyworks
 			float f2 = 0.0f;
 			float f3 = 0.0f;
 			// Each sector fixes one channel at full, one at 1-sat, and ramps the third with h. hue
-			// = 360 matches no branch and gives black, though hueInput allows 360.
-			if (hue >= 0.0f && hue < 60.0f)
+			// = 360 gives h = 0 and takes the first sector, the same colour as hue 0.
+			if ((hue >= 0.0f && hue < 60.0f) || hue == 360.0f)
 			{
 				f1 = 1.0f;
 				f2 = 1.0f - sat * (1.0f - h);

@@ -113,6 +113,7 @@ namespace Polyworks
 		/// </summary>
 		public void Release(ref Device device)
 		{
+			device.Dispose();
 		}
 
 		/// <summary>

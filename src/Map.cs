@@ -134,8 +134,8 @@ namespace Polyworks
 
             // Both textures are loaded from the gfx folder beside the executable; a missing file
             // makes the Bitmap constructor throw and the map is not created.
-            LoadTexture(ref device, ref m_pattern, Application.StartupPath + "\\gfx\\pattern.png");
-            LoadTexture(ref device, ref m_objects, Application.StartupPath + "\\gfx\\objects.png");
+            LoadTexture(ref device, ref m_pattern, Application.StartupPath + "/gfx/pattern.png");
+            LoadTexture(ref device, ref m_objects, Application.StartupPath + "/gfx/objects.png");
 
             m_currentPoly[0] = new CustomVertex.PositionColoredTextured(0, 0, 0,
                 Color.FromArgb(255, 255, 255, 255).ToArgb(), 0, 0);
@@ -185,7 +185,12 @@ namespace Polyworks
             // is zero.
             m_polys = new CustomVertex.PositionColoredTextured[0, 0];
             m_vertexData.Clear();
+            m_selectedPolys.Clear();
+            m_currentVertex = -1;
             m_scenery.Clear();
+            m_options = new MapStructs.Options();
+            m_options.mapName = "";
+            m_options.textureName = "";
 
             // Scenery element textures are owned by this map and disposed here before the list is
             // emptied.
@@ -230,9 +235,10 @@ namespace Polyworks
              string m_dir = Application.StartupPath;
             // Goes up one folder from the executable's folder; textures are looked up in a
             // Textures folder beside it.
-            m_dir = m_dir.Substring(0, m_dir.LastIndexOf('\\'));
+            m_dir = m_dir.Substring(0, m_dir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
-            LoadTexture(ref device, ref m_texture, m_dir + "\\Textures\\" + m_options.textureName);
+            if (m_options.textureName.Length > 0)
+                LoadTexture(ref device, ref m_texture, m_dir + "/Textures/" + m_options.textureName);
 
             return true;
         }
@@ -240,12 +246,18 @@ namespace Polyworks
         public bool SaveMap(string fileName)
         {
             System.IO.BinaryWriter file;
-            file = new System.IO.BinaryWriter(System.IO.File.OpenWrite(fileName));
-            // Only the header, options and triangles are written.
+            file = new System.IO.BinaryWriter(System.IO.File.Create(fileName));
+            // Every section LoadMap reads is written, in the same order; the sectors, scenery,
+            // colliders, spawn points and waypoints are written empty.
             file.Write(Convert.ToInt32(11));
 
             MapFileIO.SaveOptions(file, ref m_options);
             MapFileIO.SavePolys(file, ref m_polys, ref m_vertexData);
+            MapFileIO.SaveSectors(file, ref m_polys);
+            MapFileIO.SaveScenery(file, ref m_scenery);
+            MapFileIO.SaveColliders(file, ref m_colliders);
+            MapFileIO.SaveSpawnPoints(file, ref m_spawnPoints);
+            MapFileIO.SaveWaypoints(file, ref m_waypoints);
 
             file.Close();
 
@@ -582,9 +594,9 @@ namespace Polyworks
                 {
                     xDiff = m_polys[i, j].X - pt.X;
                     yDiff = m_polys[i, j].Y - pt.Y;
-                    // Vertices within 16 units of the point are recoloured, compared squared to
-                    // avoid a square root; the radius argument is not used.
-                    if (xDiff * xDiff + yDiff * yDiff <= 16 * 16)
+                    // Vertices within the radius of the point are recoloured, compared squared to
+                    // avoid a square root.
+                    if (xDiff * xDiff + yDiff * yDiff <= radius * radius)
                     {
                         m_polys[i, j].Color = clr.ToArgb();
                     }

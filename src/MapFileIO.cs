@@ -100,8 +100,8 @@ namespace Polyworks {
             Bitmap bmp = null;
             MapStructs.SceneryElement finalElement = new MapStructs.SceneryElement();
             string sceneDir = Application.StartupPath;
-            sceneDir = sceneDir.Substring(0,sceneDir.LastIndexOf('\\'));
-            string gfxDir = Path.GetFullPath(sceneDir + "\\Scenery-gfx\\");
+            sceneDir = sceneDir.Substring(0,sceneDir.LastIndexOf(Path.DirectorySeparatorChar));
+            string gfxDir = Path.GetFullPath(sceneDir + "/Scenery-gfx/");
             for (int i = 0; i < numElements; i++) {
                 bytes = br.ReadBytes(51); // get a 50 length string max
                 texture = ascii.GetString(bytes, 1, bytes[0]);
@@ -144,9 +144,9 @@ namespace Polyworks {
             for (int i = 0; i < numSpawnPoints; i++) {
                 spawnPoints.Add(new MapStructs.SpawnPoint());
                 br.ReadInt32();
-                spawnPoints[i].position.X = br.ReadSingle();
-                spawnPoints[i].position.Y = br.ReadSingle();
-                spawnPoints[i].team = (MapStructs.Team)br.ReadInt32();
+                spawnPoints[i].position.X = (float)br.ReadInt32();
+                spawnPoints[i].position.Y = (float)br.ReadInt32();
+                spawnPoints[i].team = (SpawnType)br.ReadInt32();
             }
         }
 
@@ -232,11 +232,17 @@ namespace Polyworks {
         }
 
         internal static void SaveSectors(BinaryWriter br, ref CustomVertex.PositionColoredTextured[,] polys) {
+            // written empty: the two header ints, then no polygons in each of the 51 x 51 sectors
             br.Write(0);
+            br.Write(0);
+            for (int i = 0; i < 51 * 51; i++) {
+                br.Write((short)0);
+            }
         }
 
         internal static void SaveScenery(BinaryWriter br, ref List<MapStructs.Scenery> scenery) {
-            // write out as if empty
+            // write out as if empty: no scenery, then no scenery files
+            br.Write(0);
             br.Write(0);
         }
 

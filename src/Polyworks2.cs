@@ -444,7 +444,7 @@ namespace Polyworks {
 			string mapDir = Application.StartupPath;
 				
 			// Wacky work around so Directory Files don't appear greyed. Must set location one folder up from default.
-			mapDir = mapDir.Substring(0, mapDir.LastIndexOf('\\'));
+			mapDir = mapDir.Substring(0, mapDir.LastIndexOf(Path.DirectorySeparatorChar));
 
 			OpenFileDialog.InitialDirectory = mapDir + "/Maps/";
 			SaveFileDialog.InitialDirectory = mapDir + "/Maps/";
@@ -455,6 +455,7 @@ namespace Polyworks {
 		}
 
 		private void LoadSettings() {
+			toolOptions.Radius = Properties.Settings.Default.radius;
 		}
 
 		private void Release() {
@@ -925,11 +926,11 @@ namespace Polyworks {
 		private void OnToolBrush(MouseData m, MouseAction action, ModKeysPressed modKeys) {
 			switch (action) {
 				case MouseAction.Down:
-					m_map.ApplyBrush(16, ToMapSpacePointF(m.current), m_currentColour);
+					m_map.ApplyBrush(toolOptions.Radius, ToMapSpacePointF(m.current), m_currentColour);
 					break;
 				case MouseAction.Move:
 					if (m.button) {
-						m_map.ApplyBrush(16, ToMapSpacePointF(m.current), m_currentColour);
+						m_map.ApplyBrush(toolOptions.Radius, ToMapSpacePointF(m.current), m_currentColour);
 					}
 					break;
 				case MouseAction.Up:
@@ -1105,7 +1106,11 @@ namespace Polyworks {
 		}
 
 		private void currentColour_Click(object sender, EventArgs e) {
-
+			ColourPicker picker = new ColourPicker();
+			picker.SetColour(ref m_currentColour);
+			if (picker.ShowDialog(this) == DialogResult.OK)
+				palette_ColourSelected(picker.Colour);
+			picker.Dispose();
 		}
 
 		private void compileToPMSAsToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -1559,7 +1564,6 @@ namespace Polyworks {
             // 
             // compileToPMSAsToolStripMenuItem
             // 
-            this.compileToPMSAsToolStripMenuItem.Enabled = false;
             this.compileToPMSAsToolStripMenuItem.Name = "compileToPMSAsToolStripMenuItem";
             this.compileToPMSAsToolStripMenuItem.Size = new System.Drawing.Size(184, 22);
             this.compileToPMSAsToolStripMenuItem.Text = "Compile to PMS as...";

@@ -18,14 +18,14 @@ namespace Polyworks
 
             // Each panel is stored at the index of its OptionPanels value, because SetPanels maps
             // an index back to the enum with a cast.
-            optionPanels[(int) OptionPanels.IntRadius] = RadiusPanel;
-            optionPanels[(int) OptionPanels.IntOpacity] = OpacityPanel;
-            optionPanels[(int)OptionPanels.IntAlpha] = AlphaPanel;
+            optionPanels[(int) OptionPanels.Radius] = RadiusPanel;
+            optionPanels[(int) OptionPanels.Opacity] = OpacityPanel;
+            optionPanels[(int)OptionPanels.Alpha] = AlphaPanel;
             optionPanels[(int)OptionPanels.BlendMode] = BlendModePanel;
             optionPanels[(int)OptionPanels.BrushMode] = BrushModePanel;
-            optionPanels[(int)OptionPanels.BucketBit] = BucketPanel;
+            optionPanels[(int)OptionPanels.Bucket] = BucketPanel;
             optionPanels[(int)OptionPanels.Depth] = DepthPanel;
-            optionPanels[(int)OptionPanels.Selection] = SelectionPanel;
+            optionPanels[(int)OptionPanels.Select] = SelectionPanel;
             optionPanels[(int)OptionPanels.PolyType] = PolyTypePanel;
             optionPanels[(int)OptionPanels.Scenery] = SceneryPanel;
             optionPanels[(int)OptionPanels.Waypoints] = WaypointsPanel;
