@@ -30,25 +30,25 @@ namespace Microsoft.DirectX
 
 namespace Microsoft.DirectX.Direct3D
 {
-	public enum DeviceType { Hardware = 1 }
-	public enum CreateFlags { SoftwareVertexProcessing = 0x20, HardwareVertexProcessing = 0x40 }
-	public enum Format { Unknown = 0 }
-	public enum DepthFormat { D24S8 = 75, D24X8 = 77, D16 = 80 }
-	public enum Usage { None = 0, DepthStencil = 2 }
-	public enum ResourceType { Surface = 1 }
-	public enum MultiSampleType { None = 0 }
-	public enum SwapEffect { Discard = 1 }
-	public enum PresentFlag { DiscardDepthStencil = 2 }
-	public enum PresentInterval { Immediate = unchecked((int)0x80000000) }
-	public enum Pool { Managed = 1 }
-	public enum Cull { None = 1 }
-	public enum FillMode { WireFrame = 2, Solid = 3 }
-	public enum Blend { One = 2 }
-	public enum PrimitiveType { TriangleList = 4 }
-	public enum RenderStates { ZEnable = 7, FillMode = 8, ZBufferWriteEnable = 14, SourceBlend = 19, DestinationBlend = 20, AlphaBlendEnable = 27 }
+	public enum DeviceType { Hardware }
+	public enum CreateFlags { SoftwareVertexProcessing, HardwareVertexProcessing }
+	public enum Format { Unknown }
+	public enum DepthFormat { D24S8, D24X8, D16 }
+	public enum Usage { None, DepthStencil }
+	public enum ResourceType { Surface }
+	public enum MultiSampleType { None }
+	public enum SwapEffect { Discard }
+	public enum PresentFlag { DiscardDepthStencil }
+	public enum PresentInterval { Immediate }
+	public enum Pool { Managed }
+	public enum Cull { None }
+	public enum FillMode { WireFrame, Solid }
+	public enum Blend { One }
+	public enum PrimitiveType { TriangleList }
+	public enum RenderStates { ZEnable, FillMode, ZBufferWriteEnable, SourceBlend, DestinationBlend, AlphaBlendEnable }
 	[Flags] public enum ClearFlags { Target = 1, ZBuffer = 2 }
-	[Flags] public enum SpriteFlags { AlphaBlend = 16, ObjectSpace = 8 }
-	[Flags] public enum VertexFormats { Position = 2, Diffuse = 64, Texture1 = 256 }
+	[Flags] public enum SpriteFlags { AlphaBlend = 1, ObjectSpace = 2 }
+	[Flags] public enum VertexFormats { Position = 1, Diffuse = 2, Texture1 = 4 }
 
 	public struct DisplayMode { public Format Format; }
 
