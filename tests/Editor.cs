@@ -75,7 +75,7 @@ namespace Tests
 			Call(Form, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, delta));
 		}
 
-		/// <summary>Presses (or releases) keys; keys holds the modifiers held afterwards.</summary>
+		/// <summary>Presses (or releases) a key; held is the modifiers held afterwards.</summary>
 		public void Key(bool down, Keys key, Keys held)
 		{
 			Call(Form, down ? "OnKeyDown" : "OnKeyUp", new KeyEventArgs(key | held));
