@@ -247,14 +247,15 @@ namespace Polyworks
         {
             System.IO.BinaryWriter file;
             file = new System.IO.BinaryWriter(System.IO.File.Create(fileName));
-            // Every section LoadMap reads is written, in the same order; the sectors, scenery,
-            // colliders, spawn points and waypoints are written empty.
+            // Every section LoadMap reads is written, in the same order; the sectors are written
+            // empty.
             file.Write(Convert.ToInt32(11));
 
             MapFileIO.SaveOptions(file, ref m_options);
             MapFileIO.SavePolys(file, ref m_polys, ref m_vertexData);
             MapFileIO.SaveSectors(file, ref m_polys);
             MapFileIO.SaveScenery(file, ref m_scenery);
+            MapFileIO.SaveSceneryElements(file, ref m_elements);
             MapFileIO.SaveColliders(file, ref m_colliders);
             MapFileIO.SaveSpawnPoints(file, ref m_spawnPoints);
             MapFileIO.SaveWaypoints(file, ref m_waypoints);

@@ -117,6 +117,7 @@ namespace Polyworks {
                 finalElement.texture = new Texture(device, bmp, 0, Pool.Managed);
                 finalElement.width = bmp.Width;
                 finalElement.height = bmp.Height;
+                finalElement.name = texture;
                 elements.Add(finalElement);
             }
             if (bmp != null) {
@@ -241,21 +242,72 @@ namespace Polyworks {
         }
 
         internal static void SaveScenery(BinaryWriter br, ref List<MapStructs.Scenery> scenery) {
-            // write out as if empty: no scenery, then no scenery files
-            br.Write(0);
-            br.Write(0);
+            br.Write(scenery.Count);
+            foreach (MapStructs.Scenery scene in scenery) {
+                br.Write((short)1);
+                br.Write((short)scene.style);
+                br.Write(scene.size.Width);
+                br.Write(scene.size.Height);
+                br.Write(scene.position.X);
+                br.Write(scene.position.Y);
+                br.Write(scene.rotation);
+                br.Write(scene.scaling.X);
+                br.Write(scene.scaling.Y);
+                br.Write((int)scene.alpha);
+                br.Write(scene.colour & 0xFFFFFF); // the alpha has its own field
+                br.Write((int)scene.level);
+            }
+        }
+
+        internal static void SaveSceneryElements(BinaryWriter br, ref List<MapStructs.SceneryElement> elements) {
+            br.Write(elements.Count);
+            foreach (MapStructs.SceneryElement element in elements) {
+                byte[] bytes = new byte[51];
+                bytes[0] = (byte)element.name.Length;
+                Encoding.ASCII.GetBytes(element.name, 0, element.name.Length, bytes, 1);
+                br.Write(bytes);
+                br.Write(0);
+            }
         }
 
         internal static void SaveColliders(BinaryWriter br, ref List<MapStructs.Collider> colliders) {
-            br.Write(0);
+            br.Write(colliders.Count);
+            foreach (MapStructs.Collider collider in colliders) {
+                br.Write(1);
+                br.Write(collider.position.X);
+                br.Write(collider.position.Y);
+                br.Write((float)collider.radius);
+            }
         }
 
         internal static void SaveSpawnPoints(BinaryWriter br, ref List<MapStructs.SpawnPoint> spawnPoints) {
-            br.Write(0);
+            br.Write(spawnPoints.Count);
+            foreach (MapStructs.SpawnPoint spawnPoint in spawnPoints) {
+                br.Write(1);
+                br.Write((int)spawnPoint.position.X);
+                br.Write((int)spawnPoint.position.Y);
+                br.Write((int)spawnPoint.team);
+            }
         }
 
         internal static void SaveWaypoints(BinaryWriter br, ref List<MapStructs.Waypoint> waypoints) {
-            br.Write(0);
+            br.Write(waypoints.Count);
+            for (int i = 0; i < waypoints.Count; i++) {
+                br.Write(1);
+                br.Write(i + 1); // the id that connections refer to
+                br.Write((int)waypoints[i].position.X);
+                br.Write((int)waypoints[i].position.Y);
+                for (int j = 0; j < 5; j++) {
+                    br.Write((byte)(waypoints[i].wayptType[j] ? 1 : 0));
+                }
+                br.Write((byte)waypoints[i].pathNum);
+                br.Write((byte)waypoints[i].special);
+                br.Write(new byte[5]); // padding
+                br.Write(waypoints[i].connections.Count);
+                for (int j = 0; j < 20; j++) {
+                    br.Write(j < waypoints[i].connections.Count ? waypoints.IndexOf(waypoints[i].connections[j].waypoint) + 1 : 0);
+                }
+            }
         }
     }
 }

@@ -50,6 +50,7 @@ namespace Polyworks {
             public Texture texture;
             public int width;
             public int height;
+            public string name;
         }
 
         public class Collider {

@@ -120,8 +120,8 @@ namespace Polyworks
         {
             // The slider accepts only 4 to 100, the same range as radiusInput's Min and Max. A
             // value outside that range makes TrackBar.Value throw.
-            radiusSlider.Value = int.Parse(radiusInput.Text);
-            OnRadiusChanged(int.Parse(radiusInput.Text));
+            radiusSlider.Value = Radius;
+            OnRadiusChanged(Radius);
         }
         private void radiusInput_TextChanged(object sender, EventArgs e)
         {

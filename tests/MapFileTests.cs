@@ -85,55 +85,65 @@ namespace Tests
 		}
 
 		[Fact]
-		public void OpenCompiledReadsEverySection()
+		public void OpenCompiledReadsEverySectionAndCompileWritesItBack()
 		{
-			string path = WriteMap();
+			string path = WriteMap(), compiled = Path.GetTempFileName();
+			File.Delete(compiled);
 			using (var editor = new Editor())
 			{
 				editor.Accept("OpenFileDialog", path);
-				Map map = editor.Map;
-
-				var options = (MapStructs.Options)Editor.Get(map, "m_options");
-				Assert.Equal("test map", options.mapName);
-				Assert.Equal("blank.png", options.textureName);
-				Assert.Equal(190, options.jets);
-				Assert.Equal(3, options.medikits);
-				Assert.NotNull(Editor.Get(map, "m_texture"));
-
-				Assert.Equal(2, (int)Editor.Get(map, "m_numPolys"));
-				Assert.Equal(12f, editor.Polys[1, 2].X);
-				Assert.Equal(40f, editor.Polys[1, 2].Y);
-				Assert.Equal(Color.FromArgb(255, 20, 20, 30).ToArgb(), editor.Polys[1, 2].Color);
-				var vertexData = (List<MapStructs.VertexData>)Editor.Get(map, "m_vertexData");
-				Assert.Equal(PolyType.Deadly, vertexData[1].polyType);
-
-				var scenery = (List<MapStructs.Scenery>)Editor.Get(map, "m_scenery");
-				Assert.Equal(new[] { 1, 2 }, scenery.Select(s => s.style));
-				Assert.Equal(new PointF(101f, 200f), scenery[1].position);
-				Assert.Equal(Level.Front, scenery[0].level);
-				Assert.Equal(Color.FromArgb(128, 0, 255, 0).ToArgb(), scenery[0].colour);
-				var elements = (List<MapStructs.SceneryElement>)Editor.Get(map, "m_elements");
-				Assert.Equal(new[] { 32, 64 }, elements.Select(e => e.width));
-				Assert.All(elements, e => Assert.NotNull(e.texture));
-
-				var colliders = (List<MapStructs.Collider>)Editor.Get(map, "m_colliders");
-				Assert.Equal(new PointF(-7f, 8f), colliders[1].position);
-				Assert.Equal(40, colliders[1].radius);
-
-				var spawns = (List<MapStructs.SpawnPoint>)Editor.Get(map, "m_spawnPoints");
-				Assert.Equal(new PointF(100f, -200f), spawns[0].position);
-				Assert.Equal(new PointF(300f, 400f), spawns[1].position);
-				Assert.Equal(SpawnType.Medikit, spawns[1].team);
-
-				var waypoints = (List<MapStructs.Waypoint>)Editor.Get(map, "m_waypoints");
-				Assert.Equal(new PointF(100f, -60f), waypoints[2].position);
-				Assert.Equal(new[] { true, false, false, true, false }, waypoints[0].wayptType);
-				Assert.Equal(WaypointSpecial.Wait5Sec, waypoints[1].special);
-				Assert.Same(waypoints[1], waypoints[0].connections[0].waypoint);
-				Assert.Same(waypoints[2], waypoints[0].connections[1].waypoint);
-				Assert.Same(waypoints[0], waypoints[1].connections.Single().waypoint);
+				HasEverySection(editor);
+				editor.Accept("SaveFileDialog", compiled);
+				editor.Click("newToolStripMenuItem");
+				editor.Accept("OpenFileDialog", compiled);
+				HasEverySection(editor);
 			}
-			File.Delete(path);
+			File.Delete(path); File.Delete(compiled);
+		}
+
+		static void HasEverySection(Editor editor)
+		{
+			Map map = editor.Map;
+			var options = (MapStructs.Options)Editor.Get(map, "m_options");
+			Assert.Equal("test map", options.mapName);
+			Assert.Equal("blank.png", options.textureName);
+			Assert.Equal(190, options.jets);
+			Assert.Equal(3, options.medikits);
+			Assert.NotNull(Editor.Get(map, "m_texture"));
+
+			Assert.Equal(2, (int)Editor.Get(map, "m_numPolys"));
+			Assert.Equal(12f, editor.Polys[1, 2].X);
+			Assert.Equal(40f, editor.Polys[1, 2].Y);
+			Assert.Equal(Color.FromArgb(255, 20, 20, 30).ToArgb(), editor.Polys[1, 2].Color);
+			var vertexData = (List<MapStructs.VertexData>)Editor.Get(map, "m_vertexData");
+			Assert.Equal(PolyType.Deadly, vertexData[1].polyType);
+
+			var scenery = (List<MapStructs.Scenery>)Editor.Get(map, "m_scenery");
+			Assert.Equal(new[] { 1, 2 }, scenery.Select(s => s.style));
+			Assert.Equal(new PointF(101f, 200f), scenery[1].position);
+			Assert.Equal(Level.Front, scenery[0].level);
+			Assert.Equal(Color.FromArgb(128, 0, 255, 0).ToArgb(), scenery[0].colour);
+			var elements = (List<MapStructs.SceneryElement>)Editor.Get(map, "m_elements");
+			Assert.Equal(new[] { 32, 64 }, elements.Select(e => e.width));
+			Assert.All(elements, e => Assert.NotNull(e.texture));
+			Assert.Equal(new[] { "blank1.png", "blank2.png" }, elements.Select(e => e.name));
+
+			var colliders = (List<MapStructs.Collider>)Editor.Get(map, "m_colliders");
+			Assert.Equal(new PointF(-7f, 8f), colliders[1].position);
+			Assert.Equal(40, colliders[1].radius);
+
+			var spawns = (List<MapStructs.SpawnPoint>)Editor.Get(map, "m_spawnPoints");
+			Assert.Equal(new PointF(100f, -200f), spawns[0].position);
+			Assert.Equal(new PointF(300f, 400f), spawns[1].position);
+			Assert.Equal(SpawnType.Medikit, spawns[1].team);
+
+			var waypoints = (List<MapStructs.Waypoint>)Editor.Get(map, "m_waypoints");
+			Assert.Equal(new PointF(100f, -60f), waypoints[2].position);
+			Assert.Equal(new[] { true, false, false, true, false }, waypoints[0].wayptType);
+			Assert.Equal(WaypointSpecial.Wait5Sec, waypoints[1].special);
+			Assert.Same(waypoints[1], waypoints[0].connections[0].waypoint);
+			Assert.Same(waypoints[2], waypoints[0].connections[1].waypoint);
+			Assert.Same(waypoints[0], waypoints[1].connections.Single().waypoint);
 		}
 
 		static byte[] PolygonBytes(string path)

@@ -54,6 +54,12 @@ namespace Tests
 				Editor.Call(input, "OnValidated", System.EventArgs.Empty);
 				Assert.Equal(4, slider.Value);
 				Assert.Equal(4, options.Radius);
+
+				// an emptied field stands for the smallest radius
+				slider.Value = 60;
+				input.Text = "";
+				Editor.Call(input, "OnValidated", System.EventArgs.Empty);
+				Assert.Equal(4, slider.Value);
 			}
 		}
 
