@@ -548,10 +548,10 @@ namespace Polyworks
 		{
 			if (!this.settingText && this.redInput.Text.Length > 0)
 			{
-				// int.Parse throws on text that is not a number; NumericTextBox is relied on to
-				// admit digits only. Values outside 0..255 are ignored.
-				int i = int.Parse((string)this.redInput.Text);
-				if (i >= 0 && i <= 255)
+				// Text that is not a number yet, such as a lone minus sign, and values outside
+				// 0..255 are ignored.
+				int i;
+				if (int.TryParse(this.redInput.Text, out i) && i >= 0 && i <= 255)
 					this.OnRGBChanged((byte)i, colour.G, colour.B);
 			}
 		}
@@ -560,8 +560,8 @@ namespace Polyworks
 		{
 			if (!this.settingText && this.greenInput.Text.Length > 0)
 			{
-				int i = int.Parse((string)this.greenInput.Text);
-				if (i >= 0 && i <= 255)
+				int i;
+				if (int.TryParse(this.greenInput.Text, out i) && i >= 0 && i <= 255)
 					this.OnRGBChanged(colour.R, (byte)i, colour.B);
 			}
 		}
@@ -570,8 +570,8 @@ namespace Polyworks
 		{
 			if (!this.settingText && this.blueInput.Text.Length > 0)
 			{
-				int i = int.Parse((string)this.blueInput.Text);
-				if (i >= 0 && i <= 255)
+				int i;
+				if (int.TryParse(this.blueInput.Text, out i) && i >= 0 && i <= 255)
 					this.OnRGBChanged(colour.R, colour.G, (byte)i);
 			}
 		}
@@ -789,8 +789,8 @@ namespace Polyworks
 			{
 				// Saturation and brightness boxes hold percentages, divided by 100 to the 0..1
 				// floats.
-				float f = float.Parse((string)this.hueInput.Text);
-				if (f >= 0.0f && f <= 360.0f)
+				float f;
+				if (float.TryParse(this.hueInput.Text, out f) && f >= 0.0f && f <= 360.0f)
 				{
 					this.hue = f;
 					this.OnHSBChanged();
@@ -802,10 +802,10 @@ namespace Polyworks
 		{
 			if (!this.settingText && this.satInput.Text.Length > 0)
 			{
-				float f = float.Parse((string)this.satInput.Text) / 100.0f;
-				if (f >= 0.0f && f <= 1.0f)
+				float f;
+				if (float.TryParse(this.satInput.Text, out f) && f >= 0.0f && f <= 100.0f)
 				{
-					this.sat = f;
+					this.sat = f / 100.0f;
 					this.OnHSBChanged();
 				}
 			}
@@ -815,10 +815,10 @@ namespace Polyworks
 		{
 			if (!this.settingText && this.brightInput.Text.Length > 0)
 			{
-				float f = float.Parse((string)this.brightInput.Text) / 100.0f;
-				if (f >= 0.0f && f <= 1.0f)
+				float f;
+				if (float.TryParse(this.brightInput.Text, out f) && f >= 0.0f && f <= 100.0f)
 				{
-					this.bright = f;
+					this.bright = f / 100.0f;
 					this.OnHSBChanged();
 				}
 			}

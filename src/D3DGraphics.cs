@@ -10,8 +10,8 @@ namespace Polyworks
 	internal class D3DGraphics
 	{
 		/// <summary>
-		/// The format is read once in Initialize and reused on every Reset, so a display mode
-		/// change afterwards is not picked up.
+		/// Read in Initialize and again on every Reset, so the back buffer follows a display mode
+		/// change.
 		/// </summary>
 		private DisplayMode				m_displayMode;		//adapter's current display mode.
 		private Caps					m_caps;				//adapter's capabilities.
@@ -94,6 +94,7 @@ namespace Polyworks
 		{
 			m_screenWidth		= width;
 			m_screenHeight		= height;
+			m_displayMode		= Manager.Adapters[0].CurrentDisplayMode;
 
 			/* Re-Build Device Presentation Parameters and Reset Device. */
 			BuildPresentParameters(handle);

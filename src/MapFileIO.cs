@@ -119,9 +119,9 @@ namespace Polyworks {
                 finalElement.height = bmp.Height;
                 finalElement.name = texture;
                 elements.Add(finalElement);
-            }
-            if (bmp != null) {
-                bmp.Dispose();
+                if (bmp != null) {
+                    bmp.Dispose();
+                }
             }
         }
 

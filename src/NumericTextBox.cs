@@ -31,10 +31,13 @@ namespace Polyworks {
         }
 
         protected override void OnValidated(EventArgs e) {
+            float val;
             if (Text.Length <= 0) {
 
+            } else if (!float.TryParse(Text, out val)) {
+                // text that is no number, such as a lone minus sign, is cleared as if left empty
+                Text = "";
             } else {
-                float val = float.Parse(Text);
                 if (m_min != 0 || m_max != 0) {
                     if (val < m_min) {
                         Text = m_min.ToString();

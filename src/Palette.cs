@@ -27,6 +27,9 @@ namespace Polyworks {
 
             while ((line = str.ReadLine()) != null) {
                 tempVals = line.Split(delimit, 3);
+                if (tempVals.Length < 3) {
+                    continue; // a blank or short line holds no colour
+                }
                 tempVals[0] = tempVals[0].Trim(spaceDelimit);
                 tempVals[1] = tempVals[1].Trim(spaceDelimit);
                 tempVals[2] = tempVals[2].Trim(spaceDelimit);
@@ -41,10 +44,12 @@ namespace Polyworks {
             rect.Width = 16;
             rect.Height = 16;
             gfx.Clear(Color.Black); // necessary to clear if there are less colours than panel cells
-            for (int i = 0; i < m_clrs.Count; i++) {
+            for (int i = 0; i < m_clrs.Count && m_xCells > 0; i++) {
                 rect.X = (i % m_xCells) * 16;
                 rect.Y = (i / m_xCells) * 16;
-                gfx.FillRectangle(new SolidBrush(Color.FromArgb(m_clrs[i].R,m_clrs[i].G,m_clrs[i].B)), rect);
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(m_clrs[i].R,m_clrs[i].G,m_clrs[i].B))) {
+                    gfx.FillRectangle(brush, rect);
+                }
             }
         }
 
@@ -59,7 +64,7 @@ namespace Polyworks {
         protected override void OnMouseDown(MouseEventArgs e) {
             base.OnMouseDown(e);
             int index = (e.Y / 16) * m_xCells + (e.X / 16);
-            if(index < m_clrs.Count && index >= 0) {
+            if(index < m_clrs.Count && index >= 0 && e.X / 16 < m_xCells) {
                 m_currentColour = index;
                 if(ColourSelected != null) {
                     ColourSelected(m_clrs[index]);

@@ -409,6 +409,7 @@ namespace Polyworks {
 
 		public Polyworks2() {
 			InitializeComponent();
+			CalculateColour();
 			CalculateGradient();
 
 			SetTools();
@@ -482,6 +483,8 @@ namespace Polyworks {
 
 		private void CalculateGradient() {
 			// The gradient spans the form's display width, so it is rebuilt on ResizeEnd.
+			if (m_gradient != null)
+				m_gradient.Dispose();
 			m_gradient = new LinearGradientBrush(
 				new Point(0, 0), new Point(DisplayRectangle.Width, 0),
 				System.Drawing.Color.FromKnownColor(KnownColor.Control), m_menuClr);
@@ -897,8 +900,8 @@ namespace Polyworks {
 			Rectangle t = new Rectangle(
 				(int)((rect.X - m_viewOffset.X) * m_zoomFactor + renderWindow.Width / 2),
 				(int)((rect.Y - m_viewOffset.Y) * m_zoomFactor + renderWindow.Height / 2),
-				(int)(rect.Width / m_zoomFactor),
-				(int)(rect.Height / m_zoomFactor));
+				(int)(rect.Width * m_zoomFactor),
+				(int)(rect.Height * m_zoomFactor));
 
 			return t;
 		}
@@ -1093,8 +1096,9 @@ namespace Polyworks {
 
 		private void currentColour_Paint(object sender, System.Windows.Forms.PaintEventArgs e) {
 			// Insets the swatch 2 px. Example: a 32 x 32 button gets a 27 x 27 fill at (2, 2).
-			e.Graphics.FillRectangle(new SolidBrush(m_currentColour), 2, 2, currentColour.Width - 5, currentColour.Height - 5);
-			e.Graphics.DrawRectangle(new Pen(Color.Black), 2, 2, currentColour.Width - 5, currentColour.Height - 5);
+			using (SolidBrush brush = new SolidBrush(m_currentColour))
+				e.Graphics.FillRectangle(brush, 2, 2, currentColour.Width - 5, currentColour.Height - 5);
+			e.Graphics.DrawRectangle(Pens.Black, 2, 2, currentColour.Width - 5, currentColour.Height - 5);
 		}
 
 		private void saveToolStripMenuItem_Click_1(object sender, EventArgs e) {

@@ -19,6 +19,14 @@ namespace Tests
 				Editor.Call(palette, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 3 * 16 + 8, 8, 0));
 				var colours = (List<Color>)Editor.Get(palette, "m_clrs");
 				Assert.Equal(colours[3], editor.Part<Color>("m_currentColour"));
+
+				// a blank or short line in a palette file is passed over
+				string file = System.IO.Path.GetTempFileName();
+				System.IO.File.WriteAllText(file, "1, 2, 3\n\n4, 5\n6, 7, 8\n");
+				colours.Clear();
+				((Palette)palette).InitPalette(file);
+				System.IO.File.Delete(file);
+				Assert.Equal(new[] { Color.FromArgb(1, 2, 3), Color.FromArgb(6, 7, 8) }, colours);
 			}
 		}
 
@@ -78,6 +86,8 @@ namespace Tests
 				Action<string, string> type = (name, value) => ((TextBox)Editor.Get(picker, name)).Text = value;
 				Assert.Equal(new[] { "30", "100", "100" }, new[] { text("hueInput"), text("satInput"), text("brightInput") });
 
+				type("redInput", "-");
+				Assert.Equal(start.ToArgb(), picker.Colour.ToArgb());
 				type("blueInput", "255");
 				Assert.Equal(new[] { "300", "50", "100" }, new[] { text("hueInput"), text("satInput"), text("brightInput") });
 

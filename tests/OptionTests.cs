@@ -60,6 +60,16 @@ namespace Tests
 				input.Text = "";
 				Editor.Call(input, "OnValidated", System.EventArgs.Empty);
 				Assert.Equal(4, slider.Value);
+
+				// text that is no number, though its keys are let through, is left empty
+				foreach (string text in new[] { "-", "1..2" })
+				{
+					slider.Value = 60;
+					input.Text = text;
+					Editor.Call(input, "OnValidated", System.EventArgs.Empty);
+					Assert.Equal("", input.Text);
+					Assert.Equal(4, slider.Value);
+				}
 			}
 		}
 
