@@ -372,13 +372,12 @@ namespace Polyworks {
 
 		private delegate void UseTool(MouseData m, MouseAction action, ModKeysPressed modKeys);
 		/// <summary>
-		/// The three arrays are indexed by (int)Tools. SetTools fills slots 0 to 13, so each slot
-		/// must match the integer value of its Tools member.
+		/// The three arrays are indexed by (int)Tools and filled by SetTools, one slot per tool.
 		/// </summary>
-		private UseTool[] useTool = new UseTool[14];
+		private UseTool[] useTool = new UseTool[(int)Tools.NumTools];
 
-		private ToolSet[] toolSets = new ToolSet[14];
-		IList<OptionPanels>[] panelSets = new IList<OptionPanels>[14];
+		private ToolSet[] toolSets = new ToolSet[(int)Tools.NumTools];
+		IList<OptionPanels>[] panelSets = new IList<OptionPanels>[(int)Tools.NumTools];
 
 		Dictionary<string, CurDescSet> curDescSets = new Dictionary<string, CurDescSet>();
 
@@ -467,11 +466,11 @@ namespace Polyworks {
 		}
 
 		private void CalculateColour() {
-			Color base_colour = SystemColors.Control;
+			Color baseColour = SystemColors.Control;
 
-			byte r = base_colour.R;
-			byte g = base_colour.G;
-			byte b = SystemColors.Control.B;
+			byte r = baseColour.R;
+			byte g = baseColour.G;
+			byte b = baseColour.B;
 
 			// Each channel becomes c + (200 - c / 255 * 200), which rises from 200 at c = 0 to 255
 			// at c = 255. It therefore stays in byte range. Example: 240 gives 240 + 11 = 251.
@@ -554,8 +553,8 @@ namespace Polyworks {
 				// distance from the centre times (zoom - 1) / newZoom. This only works because
 				// m_zoomFactor was already multiplied above, so these two steps must stay in this
 				// order.
-				m_viewOffset.X += (float)(mouse.X - renderWindow.Width / 2) / m_zoomFactor * (zoom - 1);
-				m_viewOffset.Y += (float)(mouse.Y - renderWindow.Height / 2) / m_zoomFactor * (zoom - 1);
+				m_viewOffset.X += (mouse.X - renderWindow.Width / 2) / m_zoomFactor * (zoom - 1);
+				m_viewOffset.Y += (mouse.Y - renderWindow.Height / 2) / m_zoomFactor * (zoom - 1);
 			}
 
 			m_graphics.UpdateCameraZoom(ref m_device, m_zoomFactor);
@@ -664,52 +663,52 @@ namespace Polyworks {
 		/// Move.
 		/// </summary>
 		private void SetTools() {
-			toolSets[0] = new ToolSet(Tools.Move, Tools.Move, Tools.Null, Tools.Move);
-			toolSets[1] = new ToolSet(Tools.Create, Tools.Create, Tools.Move, Tools.ClrPicker);
-			toolSets[2] = new ToolSet(Tools.Select, Tools.Select, Tools.Move, Tools.Select);
-			toolSets[3] = new ToolSet(Tools.Brush, Tools.Brush, Tools.Move, Tools.ClrPicker);
-			toolSets[4] = new ToolSet(Tools.Bucket, Tools.Bucket, Tools.Move, Tools.ClrPicker);
-			toolSets[5] = new ToolSet(Tools.Scenery, Tools.Scenery, Tools.Move, Tools.ClrPicker);
-			toolSets[6] = new ToolSet(Tools.Waypoints, Tools.Waypoints, Tools.Move, Tools.Waypoints);
-			toolSets[7] = new ToolSet(Tools.Objects, Tools.Objects, Tools.Move, Tools.Objects);
-			toolSets[8] = new ToolSet(Tools.Lights, Tools.Lights, Tools.Move, Tools.Lights);
-			toolSets[9] = new ToolSet(Tools.Quad, Tools.Quad, Tools.Move, Tools.Quad);
-			toolSets[10] = new ToolSet(Tools.ClrPicker, Tools.ClrPicker, Tools.Move, Tools.Null);
-			toolSets[11] = new ToolSet(Tools.Sketch, Tools.Sketch, Tools.Sketch, Tools.Sketch);
-			toolSets[12] = new ToolSet(Tools.Scale, Tools.Scale, Tools.Move, Tools.Scale);
-			toolSets[13] = new ToolSet(Tools.Rotate, Tools.Rotate, Tools.Move, Tools.Rotate);
+			toolSets[(int)Tools.Move] = new ToolSet(Tools.Move, Tools.Move, Tools.Null, Tools.Move);
+			toolSets[(int)Tools.Create] = new ToolSet(Tools.Create, Tools.Create, Tools.Move, Tools.ClrPicker);
+			toolSets[(int)Tools.Select] = new ToolSet(Tools.Select, Tools.Select, Tools.Move, Tools.Select);
+			toolSets[(int)Tools.Brush] = new ToolSet(Tools.Brush, Tools.Brush, Tools.Move, Tools.ClrPicker);
+			toolSets[(int)Tools.Bucket] = new ToolSet(Tools.Bucket, Tools.Bucket, Tools.Move, Tools.ClrPicker);
+			toolSets[(int)Tools.Scenery] = new ToolSet(Tools.Scenery, Tools.Scenery, Tools.Move, Tools.ClrPicker);
+			toolSets[(int)Tools.Waypoints] = new ToolSet(Tools.Waypoints, Tools.Waypoints, Tools.Move, Tools.Waypoints);
+			toolSets[(int)Tools.Objects] = new ToolSet(Tools.Objects, Tools.Objects, Tools.Move, Tools.Objects);
+			toolSets[(int)Tools.Lights] = new ToolSet(Tools.Lights, Tools.Lights, Tools.Move, Tools.Lights);
+			toolSets[(int)Tools.Quad] = new ToolSet(Tools.Quad, Tools.Quad, Tools.Move, Tools.Quad);
+			toolSets[(int)Tools.ClrPicker] = new ToolSet(Tools.ClrPicker, Tools.ClrPicker, Tools.Move, Tools.Null);
+			toolSets[(int)Tools.Sketch] = new ToolSet(Tools.Sketch, Tools.Sketch, Tools.Sketch, Tools.Sketch);
+			toolSets[(int)Tools.Scale] = new ToolSet(Tools.Scale, Tools.Scale, Tools.Move, Tools.Scale);
+			toolSets[(int)Tools.Rotate] = new ToolSet(Tools.Rotate, Tools.Rotate, Tools.Move, Tools.Rotate);
 				
 
-			panelSets[0] = new OptionPanels[] { OptionPanels.NullPanel };
-			panelSets[1] = new OptionPanels[] { OptionPanels.Alpha, OptionPanels.PolyType };
-			panelSets[2] = new OptionPanels[] { OptionPanels.Select };
-			panelSets[3] = new OptionPanels[] { OptionPanels.PaintStyle, default(OptionPanels), OptionPanels.Opacity, OptionPanels.BrushMode };
-			panelSets[4] = new OptionPanels[] { OptionPanels.PaintStyle, OptionPanels.Bucket, OptionPanels.Opacity };
-			panelSets[5] = new OptionPanels[] { OptionPanels.Scenery, OptionPanels.Alpha };
-			panelSets[6] = new OptionPanels[] { OptionPanels.Waypoints };
-			panelSets[7] = new OptionPanels[] { OptionPanels.Objects };
-			panelSets[8] = new OptionPanels[] { OptionPanels.Depth };
+			panelSets[(int)Tools.Move] = new OptionPanels[] { OptionPanels.NullPanel };
+			panelSets[(int)Tools.Create] = new OptionPanels[] { OptionPanels.Alpha, OptionPanels.PolyType };
+			panelSets[(int)Tools.Select] = new OptionPanels[] { OptionPanels.Select };
+			panelSets[(int)Tools.Brush] = new OptionPanels[] { OptionPanels.PaintStyle, OptionPanels.Radius, OptionPanels.Opacity, OptionPanels.BrushMode };
+			panelSets[(int)Tools.Bucket] = new OptionPanels[] { OptionPanels.PaintStyle, OptionPanels.Bucket, OptionPanels.Opacity };
+			panelSets[(int)Tools.Scenery] = new OptionPanels[] { OptionPanels.Scenery, OptionPanels.Alpha };
+			panelSets[(int)Tools.Waypoints] = new OptionPanels[] { OptionPanels.Waypoints };
+			panelSets[(int)Tools.Objects] = new OptionPanels[] { OptionPanels.Objects };
+			panelSets[(int)Tools.Lights] = new OptionPanels[] { OptionPanels.Depth };
 
-			panelSets[9] = new OptionPanels[] { OptionPanels.NullPanel };
-			panelSets[10] = new OptionPanels[] { OptionPanels.NullPanel };
-			panelSets[11] = new OptionPanels[] { OptionPanels.NullPanel };
-			panelSets[12] = new OptionPanels[] { OptionPanels.NullPanel };
-			panelSets[13] = new OptionPanels[] { OptionPanels.NullPanel };
+			panelSets[(int)Tools.Quad] = new OptionPanels[] { OptionPanels.NullPanel };
+			panelSets[(int)Tools.ClrPicker] = new OptionPanels[] { OptionPanels.NullPanel };
+			panelSets[(int)Tools.Sketch] = new OptionPanels[] { OptionPanels.NullPanel };
+			panelSets[(int)Tools.Scale] = new OptionPanels[] { OptionPanels.NullPanel };
+			panelSets[(int)Tools.Rotate] = new OptionPanels[] { OptionPanels.NullPanel };
 
-			useTool[0] = new UseTool(OnToolMove);
-			useTool[1] = new UseTool(OnToolCreate);
-			useTool[2] = new UseTool(OnToolSelect);
-			useTool[3] = new UseTool(OnToolBrush);
-			useTool[4] = new UseTool(OnToolBucket);
-			useTool[5] = new UseTool(OnToolScenery);
-			useTool[6] = new UseTool(OnToolWaypoints);
-			useTool[7] = new UseTool(OnToolObjects);
-			useTool[8] = new UseTool(OnToolLights);
-			useTool[9] = new UseTool(OnToolQuad);
-			useTool[10] = new UseTool(OnToolClrPicker);
-			useTool[11] = new UseTool(OnToolSketch);
-			useTool[12] = new UseTool(OnToolScale);
-			useTool[13] = new UseTool(OnToolRotate);
+			useTool[(int)Tools.Move] = new UseTool(OnToolMove);
+			useTool[(int)Tools.Create] = new UseTool(OnToolCreate);
+			useTool[(int)Tools.Select] = new UseTool(OnToolSelect);
+			useTool[(int)Tools.Brush] = new UseTool(OnToolBrush);
+			useTool[(int)Tools.Bucket] = new UseTool(OnToolBucket);
+			useTool[(int)Tools.Scenery] = new UseTool(OnToolScenery);
+			useTool[(int)Tools.Waypoints] = new UseTool(OnToolWaypoints);
+			useTool[(int)Tools.Objects] = new UseTool(OnToolObjects);
+			useTool[(int)Tools.Lights] = new UseTool(OnToolLights);
+			useTool[(int)Tools.Quad] = new UseTool(OnToolQuad);
+			useTool[(int)Tools.ClrPicker] = new UseTool(OnToolClrPicker);
+			useTool[(int)Tools.Sketch] = new UseTool(OnToolSketch);
+			useTool[(int)Tools.Scale] = new UseTool(OnToolScale);
+			useTool[(int)Tools.Rotate] = new UseTool(OnToolRotate);
 		}
 
 		private void LoadCurAndDesc() {
@@ -888,22 +887,20 @@ namespace Polyworks {
 		private RectangleF ToMapSpaceRectF(Point pt1, Point pt2) {
 			// Each corner is truncated to an int after conversion, so the rectangle snaps to whole
 			// map units.
-			pt1.X = (int)((pt1.X - renderWindow.Width / 2) / (float)m_zoomFactor + m_viewOffset.X);
-			pt1.Y = (int)((pt1.Y - renderWindow.Height / 2) / (float)m_zoomFactor + m_viewOffset.Y);
-			pt2.X = (int)((pt2.X - renderWindow.Width / 2) / (float)m_zoomFactor + m_viewOffset.X);
-			pt2.Y = (int)((pt2.Y - renderWindow.Height / 2) / (float)m_zoomFactor + m_viewOffset.Y);
+			pt1.X = (int)((pt1.X - renderWindow.Width / 2) / m_zoomFactor + m_viewOffset.X);
+			pt1.Y = (int)((pt1.Y - renderWindow.Height / 2) / m_zoomFactor + m_viewOffset.Y);
+			pt2.X = (int)((pt2.X - renderWindow.Width / 2) / m_zoomFactor + m_viewOffset.X);
+			pt2.Y = (int)((pt2.Y - renderWindow.Height / 2) / m_zoomFactor + m_viewOffset.Y);
 
 			return new RectangleF(pt1.X, pt1.Y, pt2.X - pt1.X, pt2.Y - pt1.Y);
 		}
 
 		private Rectangle ToRenderSpaceRect(RectangleF rect) {
-			Rectangle t = new Rectangle(
+			return new Rectangle(
 				(int)((rect.X - m_viewOffset.X) * m_zoomFactor + renderWindow.Width / 2),
 				(int)((rect.Y - m_viewOffset.Y) * m_zoomFactor + renderWindow.Height / 2),
 				(int)(rect.Width * m_zoomFactor),
 				(int)(rect.Height * m_zoomFactor));
-
-			return t;
 		}
 
 		/// <summary>
@@ -920,10 +917,8 @@ namespace Polyworks {
 		/// Example: width 555 gives 277, so x = 377 at zoom 2 with offset 0 maps to 50.
 		/// </summary>
 		private PointF ToMapSpacePointF(Point pt) {
-			PointF p = new PointF((float)(pt.X - renderWindow.Width / 2) / (float)m_zoomFactor + m_viewOffset.X,
-				(float)(pt.Y - renderWindow.Height / 2) / (float)m_zoomFactor + m_viewOffset.Y);
-
-			return p;
+			return new PointF((pt.X - renderWindow.Width / 2) / m_zoomFactor + m_viewOffset.X,
+				(pt.Y - renderWindow.Height / 2) / m_zoomFactor + m_viewOffset.Y);
 		}
 
 		private void OnToolBrush(MouseData m, MouseAction action, ModKeysPressed modKeys) {
