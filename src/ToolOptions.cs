@@ -72,10 +72,9 @@ namespace Polyworks
         }
 
         /// <summary>
-        /// One slot per OptionPanels value, filled by the constructor. The length must equal the
-        /// number of enum members, or SetPanels will index past the array or hit a null slot.
+        /// One slot per OptionPanels value, filled by the constructor.
         /// </summary>
-        private Panel[] optionPanels = new Panel[13];
+        private Panel[] optionPanels = new Panel[(int)OptionPanels.NumPanels];
 
         public event OptionChanged<PaintType> PaintStyleChanged;
 
