@@ -138,11 +138,11 @@ namespace Polyworks
             LoadTexture(ref device, ref m_objects, Application.StartupPath + "/gfx/objects.png");
 
             m_currentPoly[0] = new CustomVertex.PositionColoredTextured(0, 0, 0,
-                Color.FromArgb(255, 255, 255, 255).ToArgb(), 0, 0);
+                Color.White.ToArgb(), 0, 0);
             m_currentPoly[1] = new CustomVertex.PositionColoredTextured(0, 0, 0,
-                Color.FromArgb(255, 255, 255, 255).ToArgb(), 0, 0);
+                Color.White.ToArgb(), 0, 0);
             m_currentPoly[2] = new CustomVertex.PositionColoredTextured(0, 0, 0,
-                Color.FromArgb(255, 255, 255, 255).ToArgb(), 0, 0);
+                Color.White.ToArgb(), 0, 0);
         }
 
         public void Release()
@@ -232,13 +232,13 @@ namespace Polyworks
 
             file.Close();
 
-             string m_dir = Application.StartupPath;
+            string parentDir = Application.StartupPath;
             // Goes up one folder from the executable's folder; textures are looked up in a
             // Textures folder beside it.
-            m_dir = m_dir.Substring(0, m_dir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+            parentDir = parentDir.Substring(0, parentDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 
             if (m_options.textureName.Length > 0)
-                LoadTexture(ref device, ref m_texture, m_dir + "/Textures/" + m_options.textureName);
+                LoadTexture(ref device, ref m_texture, parentDir + "/Textures/" + m_options.textureName);
 
             return true;
         }
@@ -249,7 +249,7 @@ namespace Polyworks
             file = new System.IO.BinaryWriter(System.IO.File.Create(fileName));
             // Every section LoadMap reads is written, in the same order; the sectors are written
             // empty.
-            file.Write(Convert.ToInt32(11));
+            file.Write(11);
 
             MapFileIO.SaveOptions(file, ref m_options);
             MapFileIO.SavePolys(file, ref m_polys, ref m_vertexData);
@@ -374,8 +374,8 @@ namespace Polyworks
 
                 for (var i = 0; i < m_scenery.Count; i++)
                 {
-                    size.Width = (float)m_scenery[i].size.Width * m_scenery[i].scaling.X;
-                    size.Height = (float)m_scenery[i].size.Height * m_scenery[i].scaling.Y;
+                    size.Width = m_scenery[i].size.Width * m_scenery[i].scaling.X;
+                    size.Height = m_scenery[i].size.Height * m_scenery[i].scaling.Y;
                     // Scenery style numbers start at 1 while the element list starts at 0, so
                     // style 1 uses element 0. Rotation is negated to match the direction the
                     // sprite draws.
