@@ -90,7 +90,7 @@ namespace Polyworks {
             }
         }
 
-        public static void LoadSceneryElements(BinaryReader br, out List<MapStructs.SceneryElement> elements, ref Microsoft.DirectX.Direct3D.Device device) {
+        public static void LoadSceneryElements(BinaryReader br, out List<MapStructs.SceneryElement> elements, ref Device device) {
             byte[] bytes;
             ASCIIEncoding ascii = new ASCIIEncoding();
             string texture;
@@ -105,7 +105,7 @@ namespace Polyworks {
             for (int i = 0; i < numElements; i++) {
                 bytes = br.ReadBytes(51); // get a 50 length string max
                 texture = ascii.GetString(bytes, 1, bytes[0]);
-                int texID = br.ReadInt32();
+                br.ReadInt32();
                 
                 // need to load in the scenery graphic element here
                 string texPath = Path.GetFullPath(gfxDir + texture);
@@ -132,7 +132,7 @@ namespace Polyworks {
             for (int i = 0; i < numColliders; i++) {
                 colliders.Add(new MapStructs.Collider());
                 br.ReadInt32();
-                colliders[colliders.Count-1].position.X = br.ReadSingle();
+                colliders[i].position.X = br.ReadSingle();
                 colliders[i].position.Y = br.ReadSingle();
                 colliders[i].radius = (int)br.ReadSingle();
             }
@@ -145,8 +145,8 @@ namespace Polyworks {
             for (int i = 0; i < numSpawnPoints; i++) {
                 spawnPoints.Add(new MapStructs.SpawnPoint());
                 br.ReadInt32();
-                spawnPoints[i].position.X = (float)br.ReadInt32();
-                spawnPoints[i].position.Y = (float)br.ReadInt32();
+                spawnPoints[i].position.X = br.ReadInt32();
+                spawnPoints[i].position.Y = br.ReadInt32();
                 spawnPoints[i].team = (SpawnType)br.ReadInt32();
             }
         }
@@ -162,8 +162,8 @@ namespace Polyworks {
                 waypoints[i].connections = new List<MapStructs.Connection>();
                 br.ReadInt32(); // dummy 0000 placed in by utility
                 br.ReadInt32();
-                waypoints[i].position.X = (float)br.ReadInt32();
-                waypoints[i].position.Y = (float)br.ReadInt32();
+                waypoints[i].position.X = br.ReadInt32();
+                waypoints[i].position.Y = br.ReadInt32();
                 waypoints[i].wayptType[0] = br.ReadByte() > 0;
                 waypoints[i].wayptType[1] = br.ReadByte() > 0;
                 waypoints[i].wayptType[2] = br.ReadByte() > 0;
@@ -190,122 +190,122 @@ namespace Polyworks {
             }
         }
 
-        internal static void SaveOptions(BinaryWriter br, ref MapStructs.Options options) {
+        internal static void SaveOptions(BinaryWriter bw, ref MapStructs.Options options) {
             char[] arr = new char[39];
             arr[0] = (char)options.mapName.Length;
             options.mapName.CopyTo(0, arr, 1, options.mapName.Length);
-            br.Write(arr);
+            bw.Write(arr);
             arr = new char[25];
             arr[0] = (char)options.textureName.Length;
             options.textureName.CopyTo(0, arr, 1, options.textureName.Length);
-            br.Write(arr);
-            br.Write(options.bgColour);
-            br.Write(options.bgColour2);
-            br.Write(options.jets);
-            br.Write(options.grenadePacks);
-            br.Write(options.medikits);
-            br.Write(options.weather);
-            br.Write(options.steps);
+            bw.Write(arr);
+            bw.Write(options.bgColour);
+            bw.Write(options.bgColour2);
+            bw.Write(options.jets);
+            bw.Write(options.grenadePacks);
+            bw.Write(options.medikits);
+            bw.Write(options.weather);
+            bw.Write(options.steps);
             Random rnd = new Random();
-            br.Write(rnd.Next(10000, 1000000)); // some kind of quasi-random unknown
+            bw.Write(rnd.Next(10000, 1000000)); // some kind of quasi-random unknown
         }
 
-        internal static void SavePolys(BinaryWriter br, ref CustomVertex.PositionColoredTextured[,] polys, ref List<MapStructs.VertexData> vertexData) {
+        internal static void SavePolys(BinaryWriter bw, ref CustomVertex.PositionColoredTextured[,] polys, ref List<MapStructs.VertexData> vertexData) {
             int numPolys = polys.Length / 3;
-            br.Write(numPolys);
+            bw.Write(numPolys);
             for (int i = 0; i < numPolys; i++) {
                 for (int j = 0; j < 3; j++) {
-                    br.Write(polys[i, j].X);
-                    br.Write(polys[i, j].Y);
-                    br.Write(polys[i, j].Z);
-                    br.Write(1.0f);
-                    br.Write(polys[i, j].Color);
-                    br.Write(polys[i, j].Tu);
-                    br.Write(polys[i, j].Tv);
+                    bw.Write(polys[i, j].X);
+                    bw.Write(polys[i, j].Y);
+                    bw.Write(polys[i, j].Z);
+                    bw.Write(1.0f);
+                    bw.Write(polys[i, j].Color);
+                    bw.Write(polys[i, j].Tu);
+                    bw.Write(polys[i, j].Tv);
                 }
                 for (int j = 0; j < 3; j++) {
-                    br.Write(0.0f);
-                    br.Write(0.0f);
-                    br.Write(0.0f);
+                    bw.Write(0.0f);
+                    bw.Write(0.0f);
+                    bw.Write(0.0f);
                 }
-                br.Write((byte)vertexData[i].polyType);
+                bw.Write((byte)vertexData[i].polyType);
             }
         }
 
-        internal static void SaveSectors(BinaryWriter br, ref CustomVertex.PositionColoredTextured[,] polys) {
+        internal static void SaveSectors(BinaryWriter bw, ref CustomVertex.PositionColoredTextured[,] polys) {
             // written empty: the two header ints, then no polygons in each of the 51 x 51 sectors
-            br.Write(0);
-            br.Write(0);
+            bw.Write(0);
+            bw.Write(0);
             for (int i = 0; i < 51 * 51; i++) {
-                br.Write((short)0);
+                bw.Write((short)0);
             }
         }
 
-        internal static void SaveScenery(BinaryWriter br, ref List<MapStructs.Scenery> scenery) {
-            br.Write(scenery.Count);
+        internal static void SaveScenery(BinaryWriter bw, ref List<MapStructs.Scenery> scenery) {
+            bw.Write(scenery.Count);
             foreach (MapStructs.Scenery scene in scenery) {
-                br.Write((short)1);
-                br.Write((short)scene.style);
-                br.Write(scene.size.Width);
-                br.Write(scene.size.Height);
-                br.Write(scene.position.X);
-                br.Write(scene.position.Y);
-                br.Write(scene.rotation);
-                br.Write(scene.scaling.X);
-                br.Write(scene.scaling.Y);
-                br.Write((int)scene.alpha);
-                br.Write(scene.colour & 0xFFFFFF); // the alpha has its own field
-                br.Write((int)scene.level);
+                bw.Write((short)1);
+                bw.Write((short)scene.style);
+                bw.Write(scene.size.Width);
+                bw.Write(scene.size.Height);
+                bw.Write(scene.position.X);
+                bw.Write(scene.position.Y);
+                bw.Write(scene.rotation);
+                bw.Write(scene.scaling.X);
+                bw.Write(scene.scaling.Y);
+                bw.Write((int)scene.alpha);
+                bw.Write(scene.colour & 0xFFFFFF); // the alpha has its own field
+                bw.Write((int)scene.level);
             }
         }
 
-        internal static void SaveSceneryElements(BinaryWriter br, ref List<MapStructs.SceneryElement> elements) {
-            br.Write(elements.Count);
+        internal static void SaveSceneryElements(BinaryWriter bw, ref List<MapStructs.SceneryElement> elements) {
+            bw.Write(elements.Count);
             foreach (MapStructs.SceneryElement element in elements) {
                 byte[] bytes = new byte[51];
                 bytes[0] = (byte)element.name.Length;
                 Encoding.ASCII.GetBytes(element.name, 0, element.name.Length, bytes, 1);
-                br.Write(bytes);
-                br.Write(0);
+                bw.Write(bytes);
+                bw.Write(0);
             }
         }
 
-        internal static void SaveColliders(BinaryWriter br, ref List<MapStructs.Collider> colliders) {
-            br.Write(colliders.Count);
+        internal static void SaveColliders(BinaryWriter bw, ref List<MapStructs.Collider> colliders) {
+            bw.Write(colliders.Count);
             foreach (MapStructs.Collider collider in colliders) {
-                br.Write(1);
-                br.Write(collider.position.X);
-                br.Write(collider.position.Y);
-                br.Write((float)collider.radius);
+                bw.Write(1);
+                bw.Write(collider.position.X);
+                bw.Write(collider.position.Y);
+                bw.Write((float)collider.radius);
             }
         }
 
-        internal static void SaveSpawnPoints(BinaryWriter br, ref List<MapStructs.SpawnPoint> spawnPoints) {
-            br.Write(spawnPoints.Count);
+        internal static void SaveSpawnPoints(BinaryWriter bw, ref List<MapStructs.SpawnPoint> spawnPoints) {
+            bw.Write(spawnPoints.Count);
             foreach (MapStructs.SpawnPoint spawnPoint in spawnPoints) {
-                br.Write(1);
-                br.Write((int)spawnPoint.position.X);
-                br.Write((int)spawnPoint.position.Y);
-                br.Write((int)spawnPoint.team);
+                bw.Write(1);
+                bw.Write((int)spawnPoint.position.X);
+                bw.Write((int)spawnPoint.position.Y);
+                bw.Write((int)spawnPoint.team);
             }
         }
 
-        internal static void SaveWaypoints(BinaryWriter br, ref List<MapStructs.Waypoint> waypoints) {
-            br.Write(waypoints.Count);
+        internal static void SaveWaypoints(BinaryWriter bw, ref List<MapStructs.Waypoint> waypoints) {
+            bw.Write(waypoints.Count);
             for (int i = 0; i < waypoints.Count; i++) {
-                br.Write(1);
-                br.Write(i + 1); // the id that connections refer to
-                br.Write((int)waypoints[i].position.X);
-                br.Write((int)waypoints[i].position.Y);
+                bw.Write(1);
+                bw.Write(i + 1); // the id that connections refer to
+                bw.Write((int)waypoints[i].position.X);
+                bw.Write((int)waypoints[i].position.Y);
                 for (int j = 0; j < 5; j++) {
-                    br.Write((byte)(waypoints[i].wayptType[j] ? 1 : 0));
+                    bw.Write((byte)(waypoints[i].wayptType[j] ? 1 : 0));
                 }
-                br.Write((byte)waypoints[i].pathNum);
-                br.Write((byte)waypoints[i].special);
-                br.Write(new byte[5]); // padding
-                br.Write(waypoints[i].connections.Count);
+                bw.Write((byte)waypoints[i].pathNum);
+                bw.Write((byte)waypoints[i].special);
+                bw.Write(new byte[5]); // padding
+                bw.Write(waypoints[i].connections.Count);
                 for (int j = 0; j < 20; j++) {
-                    br.Write(j < waypoints[i].connections.Count ? waypoints.IndexOf(waypoints[i].connections[j].waypoint) + 1 : 0);
+                    bw.Write(j < waypoints[i].connections.Count ? waypoints.IndexOf(waypoints[i].connections[j].waypoint) + 1 : 0);
                 }
             }
         }
