@@ -711,23 +711,20 @@ namespace Polyworks
 
 		private void RGBtoHSB()
 		{
-			// GetMiddleRGB is called only for symmetry here; its result takes no part in the hue
-			// calculation.
-			byte i = GetLowestRGB();
-			GetMiddleRGB();
-			byte k = GetHighestRGB();
+			byte min = GetLowestRGB();
+			byte max = GetHighestRGB();
 
-			// This is the standard max/min hue formula. For (255,128,0), k=255 and i=0, so hue =
-			// (128-0)/255*60 ≈ 30.1. For greys k equals i, and hue is forced to 0 to avoid
-			// dividing by zero.
-			if (k == i)
+			// This is the standard max/min hue formula. For (255,128,0), max=255 and min=0, so
+			// hue = (128-0)/255*60 ≈ 30.1. For greys max equals min, and hue is forced to 0 to
+			// avoid dividing by zero.
+			if (max == min)
 				hue = 0.0f;
-			else if (colour.R == k)
-				hue = (float)(colour.G - colour.B) / (float)(k - i) * 60.0f;
-			else if (colour.G == k)
-				hue = (float)(colour.B - colour.R) / (float)(k - i) * 60.0f + 120.0f;
-			else if (colour.B == k)
-				hue = (float)(colour.R - colour.G) / (float)(k - i) * 60.0f + 240.0f;
+			else if (colour.R == max)
+				hue = (float)(colour.G - colour.B) / (max - min) * 60.0f;
+			else if (colour.G == max)
+				hue = (float)(colour.B - colour.R) / (max - min) * 60.0f + 120.0f;
+			else if (colour.B == max)
+				hue = (float)(colour.R - colour.G) / (max - min) * 60.0f + 240.0f;
 
 			// The red branch yields negative hues when B > G; for example (255,0,128) gives -30.1,
 			// which wraps to 329.9.
@@ -738,7 +735,7 @@ namespace Polyworks
 
 			// Saturation is 1 - min/max, with black (max 0) taken as 0 to avoid dividing by zero.
 			// Brightness is max/255, so 255,128,0 gives sat 1 and bright 1.
-			sat = k == 0 ? 0.0f : 1.0f - (float)GetLowestRGB() / GetHighestRGB();
+			sat = max == 0 ? 0.0f : 1.0f - (float)GetLowestRGB() / GetHighestRGB();
 			bright = (float)GetHighestRGB() / 255.0f;
 			this.settingText = true;
 			// The boxes show whole degrees and percentages rounded half up, while the floats keep
