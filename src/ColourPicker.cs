@@ -735,8 +735,8 @@ namespace Polyworks
 
 			// Saturation is 1 - min/max, with black (max 0) taken as 0 to avoid dividing by zero.
 			// Brightness is max/255, so 255,128,0 gives sat 1 and bright 1.
-			sat = max == 0 ? 0.0f : 1.0f - (float)GetLowestRGB() / GetHighestRGB();
-			bright = (float)GetHighestRGB() / 255.0f;
+			sat = max == 0 ? 0.0f : 1.0f - (float)min / max;
+			bright = max / 255.0f;
 			this.settingText = true;
 			// The boxes show whole degrees and percentages rounded half up, while the floats keep
 			// full precision.
@@ -765,16 +765,6 @@ namespace Polyworks
 			if (colour.R <= colour.G && colour.R <= colour.B)
 				return colour.R;
 			else if (colour.G <= colour.R && colour.G <= colour.B)
-				return colour.G;
-			else
-				return colour.B;
-		}
-
-		private byte GetMiddleRGB()
-		{
-			if (colour.R <= colour.G && colour.R >= colour.B)
-				return colour.R;
-			else if (colour.G <= colour.R && colour.G >= colour.B)
 				return colour.G;
 			else
 				return colour.B;

@@ -119,9 +119,7 @@ namespace Polyworks {
                 finalElement.height = bmp.Height;
                 finalElement.name = texture;
                 elements.Add(finalElement);
-                if (bmp != null) {
-                    bmp.Dispose();
-                }
+                bmp.Dispose();
             }
         }
 
