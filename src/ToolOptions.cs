@@ -143,7 +143,8 @@ namespace Polyworks
                 // Empty text reports the input's minimum, 4, instead of failing to parse.
                 if (radiusInput.Text.Length <= 0)
                     return radiusInput.Min;
-                return int.Parse(radiusInput.Text);
+                // The field lets decimals through, so its whole part is the radius.
+                return (int)radiusInput.FloatValue;
             }
             // Setting the radius programmatically does not raise RadiusChanged. The value must lie
             // within the slider's 4 to 100 range.

@@ -55,6 +55,11 @@ namespace Tests
 				Assert.Equal(4, slider.Value);
 				Assert.Equal(4, options.Radius);
 
+				// a decimal stays in the field, and its whole part is the radius
+				input.Text = "12.5";
+				Editor.Call(input, "OnValidated", System.EventArgs.Empty);
+				Assert.Equal(12, slider.Value);
+
 				// an emptied field stands for the smallest radius
 				slider.Value = 60;
 				input.Text = "";
